@@ -20,46 +20,40 @@ namespace Qam_Headend_Interface.Tests
             return grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value.ToString()).ToArray();
         }
 
+        /// <summary>
+        /// Opens the list named by prefix, types search into its box, chooses the given row of
+        /// what it finds and presses OK.
+        /// </summary>
+        private static void AssertListJob(Form form, string prefix, string table, string search, string[] found, int chosen, string[] returned)
+        {
+            string[] shown = null, narrowed = null;
+            DialogResult result = new DialogDriver().Show(form, () =>
+            {
+                DataGridView grid = DialogDriver.Find<DataGridView>(form, prefix + "GridView");
+                shown = Packages(grid);
+                DialogDriver.Find<TextBox>(form, prefix + "SearchBox").Text = search;
+                narrowed = Packages(grid);
+                grid.CurrentCell = grid.Rows[chosen].Cells[1];
+                DialogDriver.Find<Button>(form, prefix + "SelectButton").PerformClick();
+            });
+            Assert.Equal(DataFilePackages(table), shown);
+            Assert.Equal(found, narrowed);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(returned, Enumerable.Range(1, 8).Select(i => form.GetType().GetProperty("ReturnValue" + i).GetValue(form)));
+        }
+
         [Fact]
         public void TurksatList_ShowsItsRowsNarrowsThemAndHandsBackTheChosenOne()
         {
-            turksatForm form = new turksatForm();
-            string[] shown = null, found = null;
-            DialogResult result = new DialogDriver().Show(form, () =>
-            {
-                DataGridView grid = DialogDriver.Find<DataGridView>(form, "turksatGridView");
-                shown = Packages(grid);
-                DialogDriver.Find<TextBox>(form, "turksatSearchBox").Text = "TRT";
-                found = Packages(grid);
-                grid.CurrentCell = grid.Rows[1].Cells[1];
-                DialogDriver.Find<Button>(form, "turksatSelectButton").PerformClick();
-            });
-            Assert.Equal(DataFilePackages("TurksatChannelList"), shown);
-            Assert.Equal(new[] { "TRT HD", "TRT Mux 1", "TRT Mux 2" }, found);
-            Assert.Equal(DialogResult.OK, result);
-            Assert.Equal(new[] { "TRT Mux 1", "11958", "27500", "V", "5/6", "Universal", "1", "DVB-S" },
-                new[] { form.ReturnValue1, form.ReturnValue2, form.ReturnValue3, form.ReturnValue4, form.ReturnValue5, form.ReturnValue6, form.ReturnValue7, form.ReturnValue8 });
+            AssertListJob(new turksatForm(), "turksat", "TurksatChannelList", "TRT", new[] { "TRT HD", "TRT Mux 1", "TRT Mux 2" }, 1,
+                new[] { "TRT Mux 1", "11958", "27500", "V", "5/6", "Universal", "1", "DVB-S" });
         }
 
         [Fact]
         public void HotbirdList_ShowsItsRowsNarrowsThemAndHandsBackTheChosenOne()
         {
-            hotbirdForm form = new hotbirdForm();
-            string[] shown = null, found = null;
-            DialogResult result = new DialogDriver().Show(form, () =>
-            {
-                DataGridView grid = DialogDriver.Find<DataGridView>(form, "hotbirdGridView");
-                shown = Packages(grid);
-                DialogDriver.Find<TextBox>(form, "hotbirdSearchBox").Text = "Rai";
-                found = Packages(grid);
-                grid.CurrentCell = grid.Rows[0].Cells[1];
-                DialogDriver.Find<Button>(form, "hotbirdSelectButton").PerformClick();
-            });
-            Assert.Equal(DataFilePackages("HotbirdChannelList"), shown);
-            Assert.Equal(new[] { "Rai HD", "Rai Mux A", "Rai Mux B" }, found);
-            Assert.Equal(DialogResult.OK, result);
-            Assert.Equal(new[] { "Rai HD", "10992", "27500", "V", "2/3", "Universal", "2", "DVB-S2" },
-                new[] { form.ReturnValue1, form.ReturnValue2, form.ReturnValue3, form.ReturnValue4, form.ReturnValue5, form.ReturnValue6, form.ReturnValue7, form.ReturnValue8 });
+            AssertListJob(new hotbirdForm(), "hotbird", "HotbirdChannelList", "Rai", new[] { "Rai HD", "Rai Mux A", "Rai Mux B" }, 0,
+                new[] { "Rai HD", "10992", "27500", "V", "2/3", "Universal", "2", "DVB-S2" });
         }
 
         [Fact]
