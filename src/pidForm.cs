@@ -191,8 +191,8 @@ namespace Qam_Headend_Interface
 		
 		/// <summary>
 		/// Lets through only digits and Backspace. Together with MaxLength 5, this keeps each box
-		/// to at most five digits. Values from 32768 to 99999 still get past here and make
-		/// Convert.ToInt16 throw an OverflowException on OK.
+		/// to at most five digits. Values from 32768 to 99999 still get past here; OK turns them
+		/// away with "PID Giriniz!".
 		/// </summary>
 		void pidBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
@@ -337,9 +337,9 @@ namespace Qam_Headend_Interface
 		}
 
 		/// <summary>
-		/// Three steps in order: check that the enabled boxes are filled, pack the values into
-		/// buffer, then ask for confirmation. Any empty box stops the process before buffer is
-		/// touched.
+		/// Three steps in order: check that the enabled boxes hold numbers, pack the values into
+		/// buffer, then ask for confirmation. Any empty box, or one that Convert.ToInt16 cannot
+		/// read, stops the process before buffer is touched.
 		/// </summary>
 		void pidOKbutton_Click(object sender, EventArgs e)
 		{
@@ -353,164 +353,163 @@ namespace Qam_Headend_Interface
 				case 0:
 					break;
 				case 1:
-					// Only empty or all-whitespace text is rejected here. Text that is not a
-					// number, or is above 32767, passes this check and throws later in
-					// Convert.ToInt16.
-					if (pidBox1.Text.Trim().Length == 0) {
+					// Empty text, text that is not a number, and numbers above 32767 are all
+					// rejected here, so Convert.ToInt16 below cannot throw.
+					if (!Int16.TryParse(pidBox1.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
 					break;
 				case 2:
-					if (pidBox1.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox1.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox2.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox2.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
 					break;
 				case 3:
-					if (pidBox1.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox1.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox2.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox2.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox3.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox3.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
 					break;
 				case 4:
-					if (pidBox1.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox1.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox2.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox2.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox3.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox3.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox4.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox4.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
 					break;
 				case 5:
-					if (pidBox1.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox1.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox2.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox2.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox3.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox3.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox4.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox4.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox5.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox5.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
 					break;
 				case 6:
-					if (pidBox1.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox1.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox2.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox2.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox3.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox3.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox4.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox4.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox5.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox5.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox6.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox6.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
 					break;
 				case 7:
-					if (pidBox1.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox1.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox2.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox2.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox3.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox3.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox4.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox4.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox5.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox5.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox6.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox6.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox7.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox7.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
 					break;
 				case 8:
-					if (pidBox1.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox1.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox2.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox2.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox3.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox3.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox4.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox4.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox5.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox5.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox6.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox6.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox7.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox7.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
-					if (pidBox8.Text.Trim().Length == 0) {
+					if (!Int16.TryParse(pidBox8.Text, out short _)) {
 						MessageBox.Show("PID Giriniz!");
 						return;
 					}
