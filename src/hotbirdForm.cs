@@ -24,7 +24,7 @@ namespace Qam_Headend_Interface
             InitializeComponent();
         }
 
-        private void Form3_Load(object sender, EventArgs e)
+        private void hotbirdForm_Load(object sender, EventArgs e)
         {
             // Loads HotbirdChannelList into the shared DataSet. ClearBeforeFill on this adapter
             // means reloading replaces rows rather than duplicating them.
@@ -310,7 +310,7 @@ namespace Qam_Headend_Interface
             this.Margin = new Padding(2, 2, 2, 2);
             this.Name = "hotbirdForm";
             this.Text = "Hotbird Transponder Listesi";
-            this.Load += new EventHandler(this.Form3_Load);
+            this.Load += new EventHandler(this.hotbirdForm_Load);
             ((ISupportInitialize)(this.hotbirdChannelListBindingSource)).EndInit();
             ((ISupportInitialize)(this.qAM_Satellite_DataBaseDataSet)).EndInit();
             ((ISupportInitialize)(this.turksatChannelListBindingSource)).EndInit();

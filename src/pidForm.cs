@@ -206,7 +206,7 @@ namespace Qam_Headend_Interface
 		/// The combo items are "0" to "8", so SelectedIndex equals the filter count. The first N
 		/// boxes are enabled and the rest are disabled. Disabling a box does not clear its text.
 		/// </summary>
-		void numFilterBox_SelectedIndexChanged_1(object sender, EventArgs e)
+		void numFilterBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			numFilterBoxChangedFlag = 1;
 			
@@ -843,7 +843,7 @@ namespace Qam_Headend_Interface
 			this.numFilterBox.Name = "numFilterBox";
 			this.numFilterBox.Size = new System.Drawing.Size(56, 24);
 			this.numFilterBox.TabIndex = 36;
-			this.numFilterBox.SelectedIndexChanged += new System.EventHandler(this.numFilterBox_SelectedIndexChanged_1);
+			this.numFilterBox.SelectedIndexChanged += new System.EventHandler(this.numFilterBox_SelectedIndexChanged);
 			// 
 			// pidBox8
 			// 

@@ -28,7 +28,7 @@ namespace Qam_Headend_Interface
         /// Fills the TurksatChannelList table that both the grid and the search read.
         /// ClearBeforeFill is set, so a later fill replaces the rows instead of adding to them.
         /// </summary>
-        private void Form2_Load(object sender, EventArgs e)
+        private void turksatForm_Load(object sender, EventArgs e)
         {
             this.turksatChannelListTableAdapter.Fill(this.qAM_Satellite_DataBaseDataSet.TurksatChannelList);
         }
@@ -288,7 +288,7 @@ namespace Qam_Headend_Interface
             this.Margin = new Padding(2, 2, 2, 2);
             this.Name = "turksatForm";
             this.Text = "Turksat 4A Transponder Listesi";
-            this.Load += new EventHandler(this.Form2_Load);
+            this.Load += new EventHandler(this.turksatForm_Load);
             ((ISupportInitialize)(this.turksatChannelListBindingSource)).EndInit();
             ((ISupportInitialize)(this.qAM_Satellite_DataBaseDataSet)).EndInit();
             ((ISupportInitialize)(this.turksatGridView)).EndInit();
