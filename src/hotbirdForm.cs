@@ -35,10 +35,9 @@ namespace Qam_Headend_Interface
         {
             try
             {
-                DataTable dt = new DataTable();
                 // Only the text before the appended % comes from the user, so typing narrows the
                 // list by packageName prefix. An empty box matches all rows with a packageName.
-                dt = this.qAM_Satellite_DataBaseDataSet.Tables["HotbirdChannelList"].Select("packageName LIKE '" + EscapeLikeValue(hotbirdSearchBox.Text) + "%'", "packageName ASC").CopyToDataTable();
+                DataTable dt = this.qAM_Satellite_DataBaseDataSet.Tables["HotbirdChannelList"].Select("packageName LIKE '" + EscapeLikeValue(hotbirdSearchBox.Text) + "%'", "packageName ASC").CopyToDataTable();
                 hotbirdGridView.DataSource = dt;
             }
             catch (Exception)

@@ -37,10 +37,9 @@ namespace Qam_Headend_Interface
         {
             try
             {
-                DataTable dt = new DataTable();
                 // The appended % makes this a prefix match, so an empty box matches every row with
                 // a packageName. Matches are sorted by packageName.
-                dt = this.qAM_Satellite_DataBaseDataSet.Tables["TurksatChannelList"].Select("packageName LIKE '" + EscapeLikeValue(turksatSearchBox.Text) + "%'", "packageName ASC").CopyToDataTable();
+                DataTable dt = this.qAM_Satellite_DataBaseDataSet.Tables["TurksatChannelList"].Select("packageName LIKE '" + EscapeLikeValue(turksatSearchBox.Text) + "%'", "packageName ASC").CopyToDataTable();
                 turksatGridView.DataSource = dt;
             }
             catch (Exception )
