@@ -196,7 +196,7 @@ namespace Qam_Headend_Interface
 		/// </summary>
 		void pidBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (!Char.IsDigit(e.KeyChar) && e.KeyChar != (char)8)
+			if (!Char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back)
 		    {
 		        e.Handled = true;
 		    }
